@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
 using Lormebex.Core;
-using Lormebex.Core.DbConnectivity;
-using Lormebex.Core.Configuration;
 
 namespace Lormebex.Tetnice
 {
