@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Text;
 
 namespace Lormebex.Printing
@@ -20,6 +21,8 @@ namespace Lormebex.Printing
 		public Render(Graphics graphics, Rectangle bounds)
 		{
 			this.graphics = graphics;
+			// without it Mono's libgdiplus leaves out the thin underline at some heights
+			this.graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			this.bounds = bounds;
 			this.format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
 			this.x = this.margin = bounds.Left;
