@@ -157,26 +157,41 @@ namespace Lormebex.Tests
 			Assert.Contains("\nTętnice szyjne zewnętrzne: prawidłowo drożne, ", report);
 		}
 
-		[Fact]
-		public void ReportWrapsWholeWordsInsideThePage()
+		private static bool Ink(Bitmap bitmap, Rectangle area)
 		{
-			using (Bitmap bitmap = new Bitmap(300, 200))
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (bitmap.GetPixel(x, y).R < 128)
+						return true;
+			return false;
+		}
+
+		[Fact]
+		public void RenderKeepsToItsMargins()
+		{
+			using (Bitmap bitmap = new Bitmap(300, 300))
 			using (Graphics graphics = Graphics.FromImage(bitmap))
 			{
 				graphics.Clear(Color.White);
 				Render render = new Render(graphics, new Rectangle(10, 10, 150, 180));
 				render.Write("Echogeniczność kompleksu intima-media: prawidłowa, podwyższona, obniżona");
 				Assert.Equal("Echogeniczność kompleksu intima-media: prawidłowa, podwyższona, obniżona", render.ToString());
-				bool beyond = false, below = false;
-				for (int x = 0; x < bitmap.Width; x++)
-					for (int y = 0; y < bitmap.Height; y++)
-						if (bitmap.GetPixel(x, y).R < 128)
-						{
-							beyond |= x > 160;
-							below |= y > 40;
-						}
-				Assert.False(beyond);
-				Assert.True(below);
+				// whole words wrap onto the next lines, none past the right edge
+				Assert.False(Ink(bitmap, new Rectangle(161, 0, 139, 200)));
+				Assert.True(Ink(bitmap, new Rectangle(0, 40, 160, 160)));
+
+				render = new Render(graphics, new Rectangle(10, 200, 280, 90));
+				render.Write("   ");
+				render.SetMargin();
+				render.Write("CCA");
+				render.NewLine();
+				render.Write("ECA");
+				render.NewLine();
+				render.ResetMargin();
+				render.Write("ICA");
+				// the second line keeps the indent, the third starts at the left again
+				Assert.False(Ink(bitmap, new Rectangle(10, 217, 4, 12)));
+				Assert.True(Ink(bitmap, new Rectangle(10, 233, 4, 12)));
 			}
 		}
 	}

@@ -62,8 +62,11 @@ namespace Lormebex.Printing
 			this.margin = this.x;
 		}
 
+		// At the start of a line, the writing goes back to the left with the margin.
 		public void ResetMargin()
 		{
+			if (this.x == this.margin)
+				this.x = this.bounds.Left;
 			this.margin = this.bounds.Left;
 		}
 
