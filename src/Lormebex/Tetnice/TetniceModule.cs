@@ -54,9 +54,9 @@ namespace Lormebex.Tetnice
         {
             try
             {
-                if ((control as Control).Controls != null && (control as Control).Controls.Count > 0)
+                if (control.Controls != null && control.Controls.Count > 0)
                 {
-                    (control as Control).Controls[0].Dispose();
+                    control.Controls[0].Dispose();
                 }
 
                 data = null;
