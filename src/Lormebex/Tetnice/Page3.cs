@@ -12,7 +12,7 @@ namespace Lormebex.Tetnice
 		public Panel WspolnePanel, ZewnetrznePanel, WewnetrznePanel, ZagieciePanel;
 		public Panel GornyPanel = Fill(new Panel(), Options(false, Strings.Tetnice.II_ZAGIECIA_ICA));
 		public ComboBox WspolneCombo = NewCombo(Strony), ZewnetrzneCombo = NewCombo(Strony), WewnetrzneCombo = NewCombo(Strony);
-		public GroupBox ZagieciaGroupGroup, DopplerGroup;
+		public GroupBox ZagieciaGroup, DopplerGroup;
 		public NumericUpDown Przyspieszenie = NewNumber(), Zwezenie = NewNumber();
 		public TextBox CCA = NewText(300), ECA = NewText(300), ICA = NewText(300);
 
@@ -24,14 +24,14 @@ namespace Lormebex.Tetnice
 			this.ZagieciePanel = Fill(new Panel(), Options(true, Strings.Tetnice.II_ZAGIECIA), null,
 				Options(false, "w obrębie CCA/ICA", "powyżej opuszki", "w górnym odcinku ICA:"), this.GornyPanel, null,
 				Options(false, "bez zaburzeń hemodynamicznych", "z turbulencją", "z przyspieszeniem do (m/s):"), this.Przyspieszenie);
-			this.ZagieciaGroupGroup = Fill(NewGroup(""), NewRadio("nie stwierdzono"), null, NewRadio("stwierdzono"), this.ZagieciePanel);
+			this.ZagieciaGroup = Fill(NewGroup(""), NewRadio("nie stwierdzono"), null, NewRadio("stwierdzono"), this.ZagieciePanel);
 			this.DopplerGroup = Fill(NewGroup(""), NewCheck("CCA bez odchyleń"), this.CCA, null,
 				NewCheck("ECA bez odchyleń"), this.ECA, null, NewCheck("ICA bez odchyleń"), this.ICA);
 			Fill(this, this.NiewielkieZmiany, null,
 				Fill(NewGroup("Tętnice szyjne wspólne"), this.WspolnePanel), null,
 				Fill(NewGroup("Tętnice szyjne zewnętrzne"), this.ZewnetrznePanel), null,
 				Fill(NewGroup("Tętnice szyjne wewnętrzne"), this.WewnetrznePanel), null,
-				this.ZagieciaCheck, this.ZagieciaGroupGroup, null,
+				this.ZagieciaCheck, this.ZagieciaGroup, null,
 				this.ZwezenieCheck, "(%):", this.Zwezenie, null,
 				this.DopplerCheck, this.DopplerGroup);
 		}

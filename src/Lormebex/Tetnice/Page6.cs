@@ -11,7 +11,7 @@ namespace Lormebex.Tetnice
 		public NumericUpDown Sred1 = NewNumber(), Sred2 = NewNumber(), Sred3 = NewNumber(), Sred4 = NewNumber();
 		public NumericUpDown ECAPrzyspieszenie = NewNumber(), ECAZwezenie = NewNumber(), Przyspieszenie = NewNumber(), Zwezenie = NewNumber();
 		public TextBox Wzgledne = NewText(80), Bezwzgledne = NewText(80);
-		public GroupBox ECAGroup, ZagieciaGroupGroup;
+		public GroupBox ECAGroup, ZagieciaGroup;
 		public Panel ECAOdcinekPanel = Fill(new Panel(), Options(false, Strings.Tetnice.III_ODCINEK));
 		public Panel OdcinekPanel = Fill(new Panel(), Options(false, Strings.Tetnice.III_ODCINEK1));
 		public Panel GornyPanel = Fill(new Panel(), Options(false, Strings.Tetnice.II_ZAGIECIA_ICA));
@@ -28,13 +28,13 @@ namespace Lormebex.Tetnice
 				Options(false, "powyżej opuszki", "w górnym odcinku ICA:"), this.GornyPanel, null,
 				Options(false, "bez zaburzeń hemodynamicznych", "z turbulencją"), null,
 				NewCheck("z przyspieszeniem do (m/s), zwężenie (%):"), this.Przyspieszenie, this.Zwezenie);
-			this.ZagieciaGroupGroup = Fill(NewGroup(""), NewRadio("nie stwierdzono"), null, NewRadio("stwierdzono"), this.ZagieciePanel);
+			this.ZagieciaGroup = Fill(NewGroup(""), NewRadio("nie stwierdzono"), null, NewRadio("stwierdzono"), this.ZagieciePanel);
 			Fill(this, this.MorfoCheck, null,
 				"Zwężenie względne: średnica światła w zwężeniu (mm):", this.Sred1, "powyżej zwężenia (mm):", this.Sred2, "= (%):", this.Wzgledne, null,
 				"Zwężenie bezwzględne: średnica światła w zwężeniu (mm):", this.Sred3, "całkowita (mm):", this.Sred4, "= (%):", this.Bezwzgledne, null,
 				this.ECACheck, this.ECAGroup, null,
 				"przepływ:", this.ECABlaszkiPanel, null,
-				this.ZagieciaCheck, this.ZagieciaGroupGroup);
+				this.ZagieciaCheck, this.ZagieciaGroup);
 		}
 	}
 }

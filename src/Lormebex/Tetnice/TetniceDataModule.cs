@@ -356,7 +356,7 @@ namespace Lormebex.Tetnice
 				dataMap.Register(II_WEWN_KEY, page.WewnetrznePanel, typeof(RadioButton));
 				dataMap.Register(II_WEWN_STRONA_KEY, page.WewnetrzneCombo, typeof(string));
 				dataMap.Register(II_ZAGIECIA_OB_KEY, page.ZagieciaCheck, typeof(bool));
-				dataMap.Register(II_ZAGIECIA_KEY, page.ZagieciaGroupGroup, typeof(RadioButton));
+				dataMap.Register(II_ZAGIECIA_KEY, page.ZagieciaGroup, typeof(RadioButton));
 				dataMap.Register(II_ZAGIECIA_STRONA_KEY, page.ZagieciePanel, typeof(RadioButton));
 				dataMap.Register(II_ZAGIECIA_RODZAJ_KEY, page.ZagieciePanel, typeof(CheckBox));
 				dataMap.Register(II_ZAGIECIA_ICA_KEY, page.GornyPanel, typeof(CheckBox));
@@ -449,7 +449,7 @@ namespace Lormebex.Tetnice
 				dataMap.Register(III_ECA_ZWEZENIE_KEY, page.ECAZwezenie, typeof(double));
 				dataMap.Register(III_ECA_ZWEZENIE_OB_KEY, page.ZwezenieRadio, typeof(bool));
 				dataMap.Register(III_ZAGIECIA_OB_KEY, page.ZagieciaCheck, typeof(bool));
-				dataMap.Register(III_ZAGIECIA_KEY, page.ZagieciaGroupGroup, typeof(RadioButton));
+				dataMap.Register(III_ZAGIECIA_KEY, page.ZagieciaGroup, typeof(RadioButton));
 				dataMap.Register(III_ZAG_STRONA_KEY, page.ZagieciePanel, typeof(RadioButton));
 				dataMap.Register(III_ZAG_RODZAJ_KEY, page.ZagieciePanel, typeof(CheckBox));
 				dataMap.Register(III_ODCINEK_KEY, page.OdcinekPanel, typeof(CheckBox));
