@@ -6,9 +6,9 @@ namespace Lormebex.Tetnice
 	public class Page7 : TetnicePage
 	{
 		public CheckBox KregoweCheck = NewCheck("Tętnice kręgowe");
-		public CheckBox DogloweoweCheck = NewCheck("z prawidłowymi przepływami dogłowowymi");
+		public CheckBox DoglowoweCheck = NewCheck("z prawidłowymi przepływami dogłowowymi");
 		public CheckBox SrednicaCheck = NewCheck("Średnica światła");
-		public ComboBox PrzeplywyCombo = NewCombo(Strony), KomensCombo = NewCombo(Strony), ZwezenieCombo = NewCombo(Strony);
+		public ComboBox PrzeplywyCombo = NewCombo(Strony), KompensCombo = NewCombo(Strony), ZwezenieCombo = NewCombo(Strony);
 		public ComboBox BrakPrzeplywuCombo = NewCombo(Strony), OdwrocenieCombo = NewCombo(Strony), PodkradanieCombo = NewCombo(Strony);
 		public ComboBox TetniceCombo = NewCombo(Strony), NiedroznoscCombo = NewCombo("prawa i lewa", "prawa", "lewa");
 		public NumericUpDown SredP = NewNumber(), SredL = NewNumber(), SredMaxP = NewNumber(), SredMaxL = NewNumber(), Podkradanie = NewNumber();
@@ -19,10 +19,10 @@ namespace Lormebex.Tetnice
 
 		public Page7()
 		{
-			this.KregoweGroup = Fill(NewGroup(""), NewRadio("prawidłowej średnicy"), this.DogloweoweCheck, null,
+			this.KregoweGroup = Fill(NewGroup(""), NewRadio("prawidłowej średnicy"), this.DoglowoweCheck, null,
 				NewRadio("z kompensacyjnym wzrostem przepływu po stronie:"), this.PrzeplywyCombo, null,
 				NewRadio("z wyraźną asymetrią przepływu"));
-			this.ObrazNiepPanel = Fill(new Panel(), NewCheck("kompensacyjny wzrost przepływu po stronie:"), this.KomensCombo, null,
+			this.ObrazNiepPanel = Fill(new Panel(), NewCheck("kompensacyjny wzrost przepływu po stronie:"), this.KompensCombo, null,
 				NewCheck("zwężenie tętnicy kręgowej:"), this.ZwezenieCombo, this.ZwezeniePanel, null,
 				NewCheck("brak przepływu po stronie:"), this.BrakPrzeplywuCombo, null,
 				NewCheck("odwracanie kierunku przepływu po stronie:"), this.OdwrocenieCombo, null,

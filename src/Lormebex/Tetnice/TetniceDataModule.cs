@@ -462,7 +462,7 @@ namespace Lormebex.Tetnice
 				Page7 page = control as Page7;
 				dataMap.Register(III_KREGOWE_OB_KEY, page.KregoweCheck, typeof(bool));
 				dataMap.Register(III_KREGOWE_TET_KEY, page.KregoweGroup, typeof(RadioButton));
-				dataMap.Register(III_DOGLOWOWE_KEY, page.DogloweoweCheck, typeof(bool));
+				dataMap.Register(III_DOGLOWOWE_KEY, page.DoglowoweCheck, typeof(bool));
 				dataMap.Register(III_DOGLOWOWE_STR_KEY, page.PrzeplywyCombo, typeof(string));
 				dataMap.Register(III_SREDNICA_OB_KEY, page.SrednicaCheck, typeof(bool));
 				dataMap.Register(III_SRED_P_KEY, page.SredP, typeof(double));
@@ -471,7 +471,7 @@ namespace Lormebex.Tetnice
 				dataMap.Register(III_SRED_MAX_L_KEY, page.SredMaxL, typeof(double));
 				dataMap.Register(III_OBRAZ_KEY, page.ObrazPanel, typeof(RadioButton));
 				dataMap.Register(III_OBRAZ_NIEP_KEY, page.ObrazNiepPanel, typeof(CheckBox));
-				dataMap.Register(III_KOMPENS_STR_KEY, page.KomensCombo, typeof(string));
+				dataMap.Register(III_KOMPENS_STR_KEY, page.KompensCombo, typeof(string));
 				dataMap.Register(III_ZWEZENIE_STR_KEY, page.ZwezenieCombo, typeof(string));
 				dataMap.Register(III_ZWEZENIE_KREG_KEY, page.ZwezeniePanel, typeof(RadioButton));
 				dataMap.Register(III_BRAKPRZEP_STR_KEY, page.BrakPrzeplywuCombo, typeof(string));
