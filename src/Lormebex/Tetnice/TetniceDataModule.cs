@@ -531,8 +531,7 @@ namespace Lormebex.Tetnice
 						if (sTmp != "")
 							sTmp += ", ";
 						sTmp += "bez wyraźniejszych ";
-						int iTet = GetInt(I_WSPOLNE_WYRAZ_KEY);
-						sTmp += Strings.GetCombination(iTet, Strings.Tetnice.I_TET);
+						sTmp += Strings.GetCombination(GetInt(I_WSPOLNE_WYRAZ_KEY), Strings.Tetnice.I_TET);
 					}
 					iVal = GetInt(I_WSPOLNE_PRZEP_KEY);
 					if (iVal != 0)
@@ -567,8 +566,7 @@ namespace Lormebex.Tetnice
 						if (sTmp != "")
 							sTmp += ", ";
 						sTmp += "bez wyraźniejszych ";
-						int iTet = GetInt(I_ZEWN_WYRAZ_KEY);
-						sTmp += Strings.GetCombination(iTet, Strings.Tetnice.I_TET);
+						sTmp += Strings.GetCombination(GetInt(I_ZEWN_WYRAZ_KEY), Strings.Tetnice.I_TET);
 					}
 					iVal = GetInt(I_ZEWN_PRZEP_KEY);
 					if (iVal != 0)
@@ -603,8 +601,7 @@ namespace Lormebex.Tetnice
 						if (sTmp != "")
 							sTmp += ", ";
 						sTmp += "bez wyraźniejszych ";
-						int iTet = GetInt(I_WEWN_WYRAZ_KEY);
-						sTmp += Strings.GetCombination(iTet, Strings.Tetnice.I_TET);
+						sTmp += Strings.GetCombination(GetInt(I_WEWN_WYRAZ_KEY), Strings.Tetnice.I_TET);
 					}
 					iVal = GetInt(I_WEWN_PRZEP_KEY);
 					if (iVal != 0)
